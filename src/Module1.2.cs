@@ -468,7 +468,7 @@ internal partial class Module1
 		if (num != 0u)
 		{
 			// Zeroing after destroy makes a repeated call do nothing.
-			Module1.DestroyPriFileInstance(num);
+			Module1.DestroyPriFileInstance((CSPRIFILE__*)num);
 			*(int*)b = 0;
 		}
 	}
@@ -492,7 +492,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((byte*)b + 4));
 		if (num != 0u)
 		{
-			Module1.DestroyPackageApplications(num);
+			Module1.DestroyPackageApplications((APPENUMERATOR__*)num);
 		}
 		*(int*)((byte*)b + 4) = 0;
 	}
@@ -1034,7 +1034,7 @@ internal partial class Module1
 			uint num2 = (uint)(*(int*)ptr2);
 			if (num2 != 0u)
 			{
-				Module1.DestroyPriFileInstance(num2);
+				Module1.DestroyPriFileInstance((CSPRIFILE__*)num2);
 				*(int*)ptr2 = 0;
 			}
 			ptr = (prifilebundle.PRI_INST*)((byte*)ptr + 8);

@@ -5,34 +5,6 @@ using System.Security;
 
 internal partial class Module1
 {
-    [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern unsafe void free(void* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe void delete(void* p0, uint p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-    internal static extern unsafe void delete(void* p0);
-
-    [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern unsafe void* realloc(void* p0, uint p1);
-
-    [DllImport("ole32.dll", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern void CoUninitialize();
-
-    [DllImport("msvcrt.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    internal static extern unsafe void* memmove(void* p0, void* p1, uint p2);
-
 
     /// <summary>
     /// Appends value to a vector of 28-byte elements. The field at +4 is the next free slot and +8
@@ -719,7 +691,7 @@ internal partial class Module1
 
     internal static unsafe void cje(std.pc* self, find_pkginfo* info)
     {
-        bld(*(int*)((byte*)self + 4), info);
+        bld((std.it*)(*(int*)((byte*)self + 4)), info);
     }
 
 

@@ -52,7 +52,7 @@ namespace msclr.interop
 
 		private void FreePointer()
 		{
-			Module1.OperatorDelete((void*)_ptr);
+			Module1.delete((void*)_ptr);
 		}
 
 		[HandleProcessCorruptedStateExceptions]
@@ -60,7 +60,7 @@ namespace msclr.interop
 		{
 			if (disposing)
 			{
-				Module1.OperatorDelete((void*)_ptr);
+				Module1.delete((void*)_ptr);
 			}
 			else
 			{
