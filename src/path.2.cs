@@ -1,0 +1,37 @@
+public partial class _I_Path
+{
+	public string GetDirectory(string path)
+	{
+		return System.IO.Path.GetDirectoryName(path);
+	}
+	public string FullPathName(string path)
+	{
+		return System.IO.Path.GetFullPath(path);
+	}
+}
+
+public partial class _I_Entry
+{
+	/// <summary>
+	/// The folder that holds the entry
+	/// </summary>
+	public string Directory
+	{
+		get
+		{
+			return System.IO.Path.GetDirectoryName(path);
+		}
+	}
+}
+
+public partial class _I_File
+{
+	public _I_File(string path) : base(path)
+	{}
+}
+
+public partial class _I_Directory
+{
+	public _I_Directory(string path) : base(path)
+	{}
+}
