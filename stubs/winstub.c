@@ -77,6 +77,18 @@ static void trim(const char **s, const char **e)
     while (*e > *s && is_blank((*e)[-1])) (*e)--;
 }
 
+/* Trims blanks in place around the terminated string s, and returns it. */
+static char *trim_name(char *s)
+{
+    const char *b = s, *e;
+    if (!s) return s;
+    e = s + strlen(s);
+    trim(&b, &e);
+    memmove(s, b, e - b);
+    s[e - b] = 0;
+    return s;
+}
+
 /* Case-insensitive equality of [s, e) and the terminated string t. */
 static int same_name(const char *s, const char *e, const char *t)
 {
@@ -166,7 +178,7 @@ static int find_key(const char *text, size_t size, const char *section, const ch
 uint32_t GetPrivateProfileStringW(const wchar16 *app, const wchar16 *key, const wchar16 *dflt,
                                   wchar16 *ret, uint32_t size, const wchar16 *file)
 {
-    char *section = to_utf8(app), *name = to_utf8(key), *path = to_utf8(file), *text;
+    char *section = trim_name(to_utf8(app)), *name = trim_name(to_utf8(key)), *path = to_utf8(file), *text;
     const char *ls, *le, *vs, *ve;
     size_t fsize = 0, len = 0;
     wchar16 *value = NULL;
@@ -192,7 +204,8 @@ uint32_t GetPrivateProfileStringW(const wchar16 *app, const wchar16 *key, const 
 int WritePrivateProfileStringW(const wchar16 *app, const wchar16 *key, const wchar16 *string,
                                const wchar16 *file)
 {
-    char *section = to_utf8(app), *name = to_utf8(key), *value = to_utf8(string), *path = to_utf8(file);
+    char *section = trim_name(to_utf8(app)), *name = trim_name(to_utf8(key));
+    char *value = trim_name(to_utf8(string)), *path = to_utf8(file);
     const char *ls = NULL, *le, *vs, *ve;
     size_t size = 0;
     char *text = read_file(path, &size);
