@@ -13,7 +13,7 @@ internal partial class Module1
 	/// <summary>
 	/// The copies that MPStringToPtrW hands out; they live as long as the program.
 	/// </summary>
-	internal static msclr.interop.marshal_context stringContext = new msclr.interop.marshal_context();
+	internal static readonly msclr.interop.marshal_context stringContext = new msclr.interop.marshal_context();
 
 	/// <summary>
 	/// A terminated UTF-16 copy of s that stays valid after the call.
@@ -21,10 +21,7 @@ internal partial class Module1
 	internal unsafe static char* MPStringToPtrW(string s)
 	{
 		char* result = null;
-		lock (stringContext)
-		{
-			stringContext._clean_up_list.AddLast(new msclr.interop.context_node_wide_string(&result, s));
-		}
+		stringContext._clean_up_list.AddLast(new msclr.interop.context_node_wide_string(&result, s));
 		return result;
 	}
 

@@ -83,7 +83,7 @@ public class BrowserVersionTests
 	public void MajorVersionFromRegistry()
 	{
 		Assert.Equal(11, VersionFrom("[HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Internet Explorer]\n\"Version\"=\"9.11.9600.19596\"\n\"svcVersion\"=\"11.0.9600.19596\"\n"));
-		Assert.Equal(9, VersionFrom("[HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Internet Explorer]\n\"Version\"=\"9.11.9600.19596\"\n"));
+		Assert.Equal(9, VersionFrom("[HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Internet Explorer]\n\"Version\"=\"9.11.9600.19596 and a text longer than the first buffer\"\n"));
 		Assert.Equal(0, VersionFrom("[HKEY_LOCAL_MACHINE\\SOFTWARE\\Other]\n\"Version\"=\"9.0\"\n"));
 	}
 }
