@@ -70,7 +70,7 @@ internal partial class Module1
 	{
 		char* text = null;
 		int length = LoadStringW(hInst, uiResId, (char*)&text, 0);
-		if (length <= 0 || text == null)
+		if (length <= 0)
 		{
 			return string.Empty;
 		}

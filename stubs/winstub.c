@@ -297,24 +297,13 @@ int LoadStringW(void *module, uint32_t id, wchar16 *buffer, int max)
 
 /* ---- registry ---- */
 
-/* Finds the [key] header of the registry file; returns the text after it, or NULL. */
-static const char *find_reg_key(const char *text, const char *key)
-{
-    const char *p = text, *ns, *ne;
-    while (*p) {
-        const char *e = strchr(p, '\n');
-        const char *next = e ? e + 1 : p + strlen(p);
-        if (!e) e = next;
-        if (section_header(p, e, &ns, &ne) && same_name(ns, ne, key)) return next;
-        p = next;
-    }
-    return NULL;
-}
+/* The registry file reads as an INI file: each [key] is a section, each "name"="value" a key. */
 
 /* An open key is its full name, as the registry file writes it. */
 int RegOpenKeyExW(void *root, const wchar16 *subkey, uint32_t options, uint32_t sam, void **result)
 {
     char *sub = to_utf8(subkey), *text, *full;
+    const char *ls, *le, *vs, *ve;
     size_t size;
     int status = ERROR_FILE_NOT_FOUND;
     (void)options; (void)sam;
@@ -322,7 +311,8 @@ int RegOpenKeyExW(void *root, const wchar16 *subkey, uint32_t options, uint32_t 
     full = malloc(strlen(sub) + 20);
     sprintf(full, "HKEY_LOCAL_MACHINE\\%s", sub);
     text = read_file(getenv("STUB_REGISTRY"), &size);
-    if (text && find_reg_key(text, full)) {
+    /* find_key sets ls whenever the section exists, whatever the key. */
+    if (text && (find_key(text, size, full, "", &ls, &le, &vs, &ve) || ls)) {
         *result = full;
         full = NULL;
         status = 0;
@@ -334,44 +324,33 @@ int RegOpenKeyExW(void *root, const wchar16 *subkey, uint32_t options, uint32_t 
 int RegQueryValueExW(void *key, const wchar16 *value_name, uint32_t *reserved, uint32_t *type,
                      uint8_t *data, uint32_t *cb)
 {
-    char *name = to_utf8(value_name), *text;
-    const char *p;
+    char *name = to_utf8(value_name), *quoted, *text;
+    const char *ls, *le, *vs, *ve;
     size_t size;
     int status = ERROR_FILE_NOT_FOUND;
     (void)reserved;
+    if (!name) return status;
+    quoted = malloc(strlen(name) + 3);
+    sprintf(quoted, "\"%s\"", name);
     text = read_file(getenv("STUB_REGISTRY"), &size);
-    p = text && name ? find_reg_key(text, (const char *)key) : NULL;
-    /* The key's values are "name"="value" lines up to the next header. */
-    while (p && *p && *p != '[') {
-        const char *e = strchr(p, '\n'), *q;
-        if (!e) e = p + strlen(p);
-        q = p;
-        while (q < e && is_blank(*q)) q++;
-        if (*q == '"') {
-            const char *ne = memchr(q + 1, '"', e - q - 1);
-            if (ne && same_name(q + 1, ne, name) && ne[1] == '=' && ne[2] == '"') {
-                const char *vs = ne + 3, *ve = e;
-                size_t len;
-                wchar16 *value;
-                uint32_t needed;
-                while (ve > vs && ve[-1] != '"') ve--;
-                value = to_utf16(vs, ve > vs ? (size_t)(ve - vs - 1) : 0, &len);
-                needed = (uint32_t)((len + 1) * sizeof(wchar16));
-                if (type) *type = 1; /* REG_SZ */
-                if (data && *cb < needed) {
-                    status = ERROR_MORE_DATA;
-                } else {
-                    if (data) memcpy(data, value, needed);
-                    status = 0;
-                }
-                *cb = needed;
-                free(value);
-                break;
-            }
+    if (text && find_key(text, size, (const char *)key, quoted, &ls, &le, &vs, &ve)) {
+        size_t len;
+        wchar16 *value;
+        uint32_t needed;
+        if (ve - vs >= 2 && *vs == '"' && ve[-1] == '"') { vs++; ve--; }
+        value = to_utf16(vs, ve - vs, &len);
+        needed = (uint32_t)((len + 1) * sizeof(wchar16));
+        if (type) *type = 1; /* REG_SZ */
+        if (data && *cb < needed) {
+            status = ERROR_MORE_DATA;
+        } else {
+            if (data) memcpy(data, value, needed);
+            status = 0;
         }
-        p = *e ? e + 1 : e;
+        *cb = needed;
+        free(value);
     }
-    free(text); free(name);
+    free(text); free(quoted); free(name);
     return status;
 }
 
