@@ -24,7 +24,7 @@ public class MainHtmlWnd : Form, IScriptBridge
 	}
 
 	/// <summary>
-	/// Call the page's script function name with e; null while no page is loaded
+	/// Call the page's script function name with the arguments in e; null while no page is loaded
 	/// </summary>
 	public object CallEvent(string name, object e)
 	{
@@ -32,7 +32,7 @@ public class MainHtmlWnd : Form, IScriptBridge
 		{
 			return null;
 		}
-		return browser.Document.InvokeScript(name, new object[] { e });
+		return browser.Document.InvokeScript(name, e as object[] ?? new object[] { e });
 	}
 
 	[STAThread]

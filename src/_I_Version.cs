@@ -221,7 +221,7 @@ public partial class _I_Version
     /// </returns>
     [return: MarshalAs(UnmanagedType.U1)]
     public bool Valid(){
-        return ((major > 0) && ( minor >0 ) && (build >0) && (revision > 0)) ;
+        return ((major > 0) || ( minor >0 ) || (build >0) || (revision > 0)) ;
     }
 
 #endregion

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 [ComVisible(true)]
 public interface IScriptBridge
 {
+	/// <param name="e">事件参数；object[]时为全部参数</param>
 	object CallEvent(string name, object e);
 }
 

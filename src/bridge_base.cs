@@ -80,7 +80,7 @@ public class _I_Window
 
 	public object CallEvent(string name, params object[] args)
 	{
-		return wndinst.CallEvent(name, args[0]);
+		return wndinst.CallEvent(name, args);
 	}
 }
 

@@ -121,7 +121,7 @@ public partial class _I_File : _I_Entry
 
 	public string Get()
 	{
-		if (path == null || string.IsNullOrEmpty(path))
+		if (path == null || string.IsNullOrEmpty(path) || !System.IO.File.Exists(path))
 		{
 			return string.Empty;
 		}
@@ -129,7 +129,7 @@ public partial class _I_File : _I_Entry
 		System.IO.FileStream fileStream = null;
 		try
 		{
-			fileStream = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+			fileStream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 			streamReader = new System.IO.StreamReader(fileStream, System.Text.Encoding.UTF8, true);
 			string content = streamReader.ReadToEnd();
 			lastEncoding = streamReader.CurrentEncoding;

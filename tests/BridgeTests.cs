@@ -76,4 +76,36 @@ public class VersionTests
 		Assert.Equal("1.2.0.0", new _I_Version(9, 9, 9, 9) { DataStr = "1.2" }.DataStr);
 		Assert.Equal("1.0.3.0", new _I_Version { DataStr = "1.x.3" }.DataStr);
 	}
+
+	[Fact]
+	public void VersionWithZeroPartsIsValidButAllZeroIsNot()
+	{
+		Assert.True(new _I_Version { DataStr = "1.0.0.0" }.Valid());
+		Assert.False(new _I_Version().Valid());
+	}
+}
+
+public class WindowTests
+{
+	private class RecordingBridge : IScriptBridge
+	{
+		public object Last;
+
+		public object CallEvent(string name, object e)
+		{
+			Last = e;
+			return name;
+		}
+	}
+
+	[Fact]
+	public void CallEventHandsOnEveryArgument()
+	{
+		RecordingBridge recorder = new RecordingBridge();
+		_I_Window window = new _I_Window(recorder);
+		Assert.Equal("none", window.CallEvent("none"));
+		Assert.Equal(new object[0], recorder.Last);
+		window.CallEvent("two", 1, "b");
+		Assert.Equal(new object[] { 1, "b" }, recorder.Last);
+	}
 }
