@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-// The C++ types of the original mixed-mode image. The managed code reaches them only behind
+// The C++ types of the program's native code. The managed code reaches them only behind
 // pointers and reads their fields by offset, so each stands here as an empty struct.
 
 namespace std
@@ -224,7 +224,7 @@ internal struct notice
 	internal struct destruct {}
 }
 
-// The closures of the original's lambdas, named by the function and scope they stand in.
+// The closures of the native code's lambdas, named by the function and scope they stand in.
 internal struct z
 {
 	internal struct __l18
