@@ -19,9 +19,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Views a terminated string as a std::wstring that points at it, as ccd reads one.
+	/// Views a terminated string as a std::wstring that points at it, as WStringCompare reads one.
 	/// </summary>
-	internal unsafe static void WStringView(std.eo* view, char* text)
+	internal unsafe static void WStringView(std.wstring* view, char* text)
 	{
 		uint length = 0u;
 		while (text[length] != 0)
@@ -35,11 +35,11 @@ internal partial class Module1
 
 	internal unsafe static long StringCompare(char* l, char* r, [MarshalAs(UnmanagedType.U1)] bool includemidblank)
 	{
-		std.eo left;
-		std.eo right;
+		std.wstring left;
+		std.wstring right;
 		WStringView(&left, l);
 		WStringView(&right, r);
-		return ccd(&left, &right, includemidblank);
+		return WStringCompare(&left, &right, includemidblank);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -49,9 +49,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The fold ccd applies before comparing two characters: lower case.
+	/// The fold WStringCompare applies before comparing two characters: lower case.
 	/// </summary>
-	internal static char bdi(char ch)
+	internal static char FoldCase(char ch)
 	{
 		return char.ToLowerInvariant(ch);
 	}

@@ -330,7 +330,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static string CStringToMPString(std.eo* objstr)
+	internal unsafe static string CStringToMPString(std.wstring* objstr)
 	{
 		char* ptr;
 		// Same layout for wide strings, where the inline buffer holds 8 chars.
@@ -369,7 +369,7 @@ internal partial class Module1
 
 	internal unsafe static std.gw* beq(std.gw* b, std.gw* A_0)
 	{
-		Module1.ddn((std.eo*)b, (std.eo*)A_0);
+		Module1.ddn((std.wstring*)b, (std.wstring*)A_0);
 		*(sbyte*)((byte*)b + 24) = *(sbyte*)((byte*)A_0 + 24);
 		*(sbyte*)((byte*)b + 25) = *(sbyte*)((byte*)A_0 + 25);
 		return b;
@@ -498,11 +498,11 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bhw(package_reader* b, std.eo* path)
+	internal unsafe static bool bhw(package_reader* b, std.wstring* path)
 	{
 		// The path is copied into the member at offset 4 first, and the loader reads that copy,
 		// not the caller's string.
-		std.eo* ptr = Module1.bqs((std.eo*)((byte*)b + 4), path);
+		std.wstring* ptr = Module1.bqs((std.wstring*)((byte*)b + 4), path);
 		char* ptr2;
 		if (8u <= (uint)(*(int*)((byte*)ptr + 20)))
 		{
@@ -532,7 +532,7 @@ internal partial class Module1
 		Module1.bji((find_pkginfo.iq*)((byte*)b + 168), (find_pkginfo.iq*)((byte*)A_0 + 168));
 		*(sbyte*)((byte*)b + 268) = *(sbyte*)((byte*)A_0 + 268);
 		*(sbyte*)((byte*)b + 269) = *(sbyte*)((byte*)A_0 + 269);
-		Module1.bqs((std.eo*)((byte*)b + 272), (std.eo*)((byte*)A_0 + 272));
+		Module1.bqs((std.wstring*)((byte*)b + 272), (std.wstring*)((byte*)A_0 + 272));
 		Module1.bqf((std.gm*)((byte*)b + 296), (std.gm*)((byte*)A_0 + 296));
 		Module1.bqf((std.gm*)((byte*)b + 308), (std.gm*)((byte*)A_0 + 308));
 		return b;
@@ -540,12 +540,12 @@ internal partial class Module1
 
 	internal unsafe static find_pkginfo.ip* bjh(find_pkginfo.ip* b, find_pkginfo.ip* A_0)
 	{
-		Module1.bqs((std.eo*)b, (std.eo*)A_0);
-		Module1.bqs((std.eo*)((byte*)b + 24), (std.eo*)((byte*)A_0 + 24));
-		Module1.bqs((std.eo*)((byte*)b + 48), (std.eo*)((byte*)A_0 + 48));
-		Module1.bqs((std.eo*)((byte*)b + 72), (std.eo*)((byte*)A_0 + 72));
-		Module1.bqs((std.eo*)((byte*)b + 96), (std.eo*)((byte*)A_0 + 96));
-		Module1.bqs((std.eo*)((byte*)b + 120), (std.eo*)((byte*)A_0 + 120));
+		Module1.bqs((std.wstring*)b, (std.wstring*)A_0);
+		Module1.bqs((std.wstring*)((byte*)b + 24), (std.wstring*)((byte*)A_0 + 24));
+		Module1.bqs((std.wstring*)((byte*)b + 48), (std.wstring*)((byte*)A_0 + 48));
+		Module1.bqs((std.wstring*)((byte*)b + 72), (std.wstring*)((byte*)A_0 + 72));
+		Module1.bqs((std.wstring*)((byte*)b + 96), (std.wstring*)((byte*)A_0 + 96));
+		Module1.bqs((std.wstring*)((byte*)b + 120), (std.wstring*)((byte*)A_0 + 120));
 		*(long*)((byte*)b + 144) = *(long*)((byte*)A_0 + 144);
 		*(short*)((byte*)b + 152) = *(short*)((byte*)A_0 + 152);
 		return b;
@@ -553,10 +553,10 @@ internal partial class Module1
 
 	internal unsafe static find_pkginfo.iq* bji(find_pkginfo.iq* b, find_pkginfo.iq* A_0)
 	{
-		Module1.bqs((std.eo*)b, (std.eo*)A_0);
-		Module1.bqs((std.eo*)((byte*)b + 24), (std.eo*)((byte*)A_0 + 24));
-		Module1.bqs((std.eo*)((byte*)b + 48), (std.eo*)((byte*)A_0 + 48));
-		Module1.bqs((std.eo*)((byte*)b + 72), (std.eo*)((byte*)A_0 + 72));
+		Module1.bqs((std.wstring*)b, (std.wstring*)A_0);
+		Module1.bqs((std.wstring*)((byte*)b + 24), (std.wstring*)((byte*)A_0 + 24));
+		Module1.bqs((std.wstring*)((byte*)b + 48), (std.wstring*)((byte*)A_0 + 48));
+		Module1.bqs((std.wstring*)((byte*)b + 72), (std.wstring*)((byte*)A_0 + 72));
 		*(sbyte*)((byte*)b + 96) = *(sbyte*)((byte*)A_0 + 96);
 		*(sbyte*)((byte*)b + 97) = *(sbyte*)((byte*)A_0 + 97);
 		return b;

@@ -1474,7 +1474,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.gf* StringConvertFrom(std.gf* p0, std.eo* p1);
+	internal static extern unsafe std.gf* StringConvertFrom(std.gf* p0, std.wstring* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -1527,7 +1527,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.eo* StringConvertBack(std.eo* p0, std.gf* p1);
+	internal static extern unsafe std.wstring* StringConvertBack(std.wstring* p0, std.gf* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1890,7 +1890,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe void bdo(q.__l2.fo* p0, std.eo* p1, std.eo* p2);
+	internal static extern unsafe void bdo(q.__l2.fo* p0, std.wstring* p1, std.wstring* p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -1902,20 +1902,20 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe void beo(std.gw* p0, std.eo* p1);
+	internal static extern unsafe void beo(std.gw* p0, std.wstring* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool bvd(std.eo* p0, uint p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	internal static extern unsafe bool bvd(std.wstring* p0, uint p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe std.eo* ddn(std.eo* p0, std.eo* p1);
+	internal static extern unsafe std.wstring* ddn(std.wstring* p0, std.wstring* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe std.eo* bqs(std.eo* p0, std.eo* p1);
+	internal static extern unsafe std.wstring* bqs(std.wstring* p0, std.wstring* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]

@@ -10,7 +10,7 @@ internal partial class Module1
     /// Appends value to a vector of 28-byte elements. The field at +4 is the next free slot and +8
     /// is the end of storage.
     /// </summary>
-    internal static unsafe void cbp(std.iu* vector, std.eo* value)
+    internal static unsafe void cbp(std.iu* vector, std.wstring* value)
     {
         // When the free slot has reached the end of storage, bsv is asked for room for one more
         // element before the slot is read, since growing can move the storage.
@@ -51,9 +51,9 @@ internal partial class Module1
     /// it also ignores any run of blanks inside them. Only space, tab and line feed count as
     /// blanks. Returns 0 when the strings match. Returns -1 when left runs out first and 1 when
     /// right runs out first. Otherwise it returns the difference of the first differing pair of
-    /// characters after bdi, e.g. 98 - 97 = 1 when 'b' meets 'a'.
+    /// characters after FoldCase, e.g. 98 - 97 = 1 when 'b' meets 'a'.
     /// </summary>
-    internal static unsafe long ccd(std.eo* l, std.eo* r, [MarshalAs(UnmanagedType.U1)] bool includemidblank)
+    internal static unsafe long WStringCompare(std.wstring* l, std.wstring* r, [MarshalAs(UnmanagedType.U1)] bool includemidblank)
     {
         // With a capacity of 8 or more, the characters live in a separate buffer whose pointer is
         // stored at offset 0. Below 8 they are stored inline at the start of the object. The same
@@ -199,11 +199,11 @@ internal partial class Module1
                 }
             }
 
-            char leftFolded = bdi(left[0]);
-            char rightFolded = bdi(right[0]);
+            char leftFolded = FoldCase(left[0]);
+            char rightFolded = FoldCase(right[0]);
             if (leftFolded != rightFolded)
             {
-                return (long)(uint)leftFolded - (long)(uint)rightFolded;
+                return leftFolded - rightFolded;
             }
 
             left++;
@@ -232,7 +232,7 @@ internal partial class Module1
             return 1L;
         }
 
-        return (long)(uint)bdi(left[0]) - (long)(uint)bdi(right[0]);
+        return FoldCase(left[0]) - FoldCase(right[0]);
     }
 
 
@@ -354,7 +354,7 @@ internal partial class Module1
     /// Changes the capacity of text to _Newcap only when _Newcap still holds the current length at
     /// +16 and differs from the capacity at +20. A request below the length is ignored.
     /// </summary>
-    internal static unsafe void cct(std.eo* text, uint _Newcap)
+    internal static unsafe void cct(std.wstring* text, uint _Newcap)
     {
         uint size = *(uint*)((byte*)text + 16);
         if (size <= _Newcap && *(uint*)((byte*)text + 20) != _Newcap)
@@ -579,9 +579,9 @@ internal partial class Module1
     }
 
 
-    internal static unsafe std.ou* cgu(std.ou* iterator, std.eo* pointer)
+    internal static unsafe std.ou* cgu(std.ou* iterator, std.wstring* pointer)
     {
-        *(std.eo**)iterator = pointer;
+        *(std.wstring**)iterator = pointer;
         return iterator;
     }
 
@@ -1129,7 +1129,7 @@ internal partial class Module1
     }
 
 
-    internal static unsafe void crx(std.qg* self, std.eo* first, std.eo* second)
+    internal static unsafe void crx(std.qg* self, std.wstring* first, std.wstring* second)
     {
         bdo((q.__l2.fo*)((byte*)self + 4), first, second);
     }

@@ -10,7 +10,7 @@ namespace std
 	/// +0; the length at +16; the capacity at +20.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal struct eo {}
+	internal struct wstring {}
 
 	internal struct kh
 	{
