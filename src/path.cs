@@ -67,7 +67,7 @@ public partial class _I_Entry
 	public string RelativePath(string frontdir)
 	{
 		string fullpath;
-		string fulldir = null, e;
+		string fulldir = null;
 		string s = path;
 		if (!string.IsNullOrEmpty(s) && !string.IsNullOrEmpty(frontdir))
 		{
@@ -96,8 +96,7 @@ public partial class _I_Entry
 				}
 
 				// Erase a length of file path from the front directory
-				e = fullpath.Substring(fulldir.Length);
-				return e;
+				return fullpath.Substring(fulldir.Length);
 			}
 			catch (Exception)
 			{
@@ -121,7 +120,7 @@ public partial class _I_File : _I_Entry
 
 	public string Get()
 	{
-		if (path == null || string.IsNullOrEmpty(path) || !System.IO.File.Exists(path))
+		if (string.IsNullOrEmpty(path) || !System.IO.File.Exists(path))
 		{
 			return string.Empty;
 		}
@@ -139,17 +138,17 @@ public partial class _I_File : _I_Entry
 		{
 			if (streamReader != null)
 			{
-				((IDisposable)streamReader).Dispose();
+				streamReader.Dispose();
 			}
 			if (fileStream != null)
 			{
-				((IDisposable)fileStream).Dispose();
+				fileStream.Dispose();
 			}
 		}
 	}
 	public void Set(string content)
 	{
-		if (path != null && !string.IsNullOrEmpty(path))
+		if (!string.IsNullOrEmpty(path))
 		{
 			System.IO.StreamWriter streamWriter = null;
 			System.IO.FileStream fileStream = null;
@@ -164,10 +163,8 @@ public partial class _I_File : _I_Entry
 				encoding = System.Text.Encoding.UTF8;
 			}
 
-			fileStream = null;
 			try
 			{
-				streamWriter = null;
 				try
 				{
 					fileStream = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
@@ -179,7 +176,7 @@ public partial class _I_File : _I_Entry
 				{
 					if (streamWriter != null)
 					{
-						((IDisposable)streamWriter).Dispose();
+						streamWriter.Dispose();
 					}
 				}
 			}
@@ -187,7 +184,7 @@ public partial class _I_File : _I_Entry
 			{
 				if (fileStream != null)
 				{
-					((IDisposable)fileStream).Dispose();
+					fileStream.Dispose();
 				}
 			}
 		}
