@@ -15,11 +15,9 @@ public class _I_HResult
 
 	public _I_HResult(int hres, string error, string message)
 	{
-		hr = 0;
-		errorcode = detailmsg = "";
-		hr = (hres);
-		errorcode = (error);
-		detailmsg = (message);
+		hr = hres;
+		errorcode = error;
+		detailmsg = message;
 	}
 
 	/// <summary>

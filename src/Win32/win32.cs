@@ -273,7 +273,7 @@ namespace Win32 {
 		}
 		public object Get(string section, string key, string dflt)
 		{
-			return new Key(filepath, section, key).Get((object)dflt);
+			return new Key(filepath, section, key).Get(dflt);
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool Set(string section, string key, string value)
