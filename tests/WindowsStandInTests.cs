@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Xunit;
 
-// These jobs end in Windows functions: under Mono they run through the library in stubs/.
+// These calls end in Windows functions: under Mono they run through the library in stubs/.
 public class ConfigTests
 {
 	private readonly string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".ini");
