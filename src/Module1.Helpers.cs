@@ -597,7 +597,7 @@ internal partial class Module1
 		Module1._atexit_m((delegate*<void>)(&Module1.bkc));
 	}
 
-	internal unsafe static void bkh(uint progress, void* context)
+	internal unsafe static void InstallProgressCallback(uint progress, void* context)
 	{
 		if (context != null)
 		{

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Security;
 
 /// <summary>
-/// bkh hands each progress value of an install to the delegate behind its context.
+/// InstallProgressCallback hands each progress value of an install to the delegate behind its context.
 /// </summary>
 internal delegate void InstallProgressCallbackDelegate(uint progress);
 
