@@ -202,14 +202,14 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool beb(rapidjson.gq* b, int i)
+	internal unsafe static bool beb(rapidjson.Writer* b, int i)
 	{
-		rapidjson.gt* ptr = *(rapidjson.gt**)b;
+		rapidjson.StringBuffer* ptr = *(rapidjson.StringBuffer**)b;
 		// Reserves the longest possible text up front: 11 chars for "-2147483648". The stack grows
 		// if top+11 would reach its end.
 		if ((uint)(*(int*)((byte*)ptr + 12) + 11) >= (uint)(*(int*)((byte*)ptr + 16)))
 		{
-			Module1.cdp((rapidjson.@internal.jz*)ptr, 11u);
+			Module1.cdp((rapidjson.@internal.Stack*)ptr, 11u);
 		}
 		sbyte* ptr2 = (sbyte*)(*(uint*)((byte*)ptr + 12));
 		*(int*)((byte*)ptr + 12) = *(int*)((byte*)ptr + 12) + 11;
@@ -224,35 +224,35 @@ internal partial class Module1
 			num = ~i + 1;
 		}
 		sbyte* ptr4 = Module1.bdu((uint)num, ptr3);
-		rapidjson.gt* ptr5 = *(rapidjson.gt**)b;
+		rapidjson.StringBuffer* ptr5 = *(rapidjson.StringBuffer**)b;
 		*(int*)((byte*)ptr5 + 12) = *(int*)((byte*)ptr5 + 12) + (int)(ptr4 - ptr2 - 11);
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bec(rapidjson.gq* b, uint u)
+	internal unsafe static bool bec(rapidjson.Writer* b, uint u)
 	{
-		rapidjson.gt* ptr = *(rapidjson.gt**)b;
+		rapidjson.StringBuffer* ptr = *(rapidjson.StringBuffer**)b;
 		if ((uint)(*(int*)((byte*)ptr + 12) + 10) >= (uint)(*(int*)((byte*)ptr + 16)))
 		{
-			Module1.cdp((rapidjson.@internal.jz*)ptr, 10u);
+			Module1.cdp((rapidjson.@internal.Stack*)ptr, 10u);
 		}
 		sbyte* ptr2 = (sbyte*)(*(uint*)((byte*)ptr + 12));
 		*(int*)((byte*)ptr + 12) = *(int*)((byte*)ptr + 12) + 10;
 		sbyte* ptr3 = Module1.bdu(u, ptr2);
-		rapidjson.gt* ptr4 = *(rapidjson.gt**)b;
+		rapidjson.StringBuffer* ptr4 = *(rapidjson.StringBuffer**)b;
 		*(int*)((byte*)ptr4 + 12) = *(int*)((byte*)ptr4 + 12) + (int)(ptr3 - ptr2 - 10);
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bed(rapidjson.gq* b, long i64)
+	internal unsafe static bool bed(rapidjson.Writer* b, long i64)
 	{
-		rapidjson.gt* ptr = *(rapidjson.gt**)b;
+		rapidjson.StringBuffer* ptr = *(rapidjson.StringBuffer**)b;
 		// 21 chars cover a sign plus 20 digits.
 		if ((uint)(*(int*)((byte*)ptr + 12) + 21) >= (uint)(*(int*)((byte*)ptr + 16)))
 		{
-			Module1.cdp((rapidjson.@internal.jz*)ptr, 21u);
+			Module1.cdp((rapidjson.@internal.Stack*)ptr, 21u);
 		}
 		sbyte* ptr2 = (sbyte*)(*(uint*)((byte*)ptr + 12));
 		*(int*)((byte*)ptr + 12) = *(int*)((byte*)ptr + 12) + 21;
@@ -265,41 +265,41 @@ internal partial class Module1
 			num = ~i64 + 1L;
 		}
 		sbyte* ptr4 = Module1.bdv((ulong)num, ptr3);
-		rapidjson.gt* ptr5 = *(rapidjson.gt**)b;
+		rapidjson.StringBuffer* ptr5 = *(rapidjson.StringBuffer**)b;
 		*(int*)((byte*)ptr5 + 12) = *(int*)((byte*)ptr5 + 12) + (int)(ptr4 - ptr2 - 21);
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bee(rapidjson.gq* b, ulong u64)
+	internal unsafe static bool bee(rapidjson.Writer* b, ulong u64)
 	{
-		rapidjson.gt* ptr = *(rapidjson.gt**)b;
+		rapidjson.StringBuffer* ptr = *(rapidjson.StringBuffer**)b;
 		// 20 chars cover the longest unsigned 64-bit value.
 		if ((uint)(*(int*)((byte*)ptr + 12) + 20) >= (uint)(*(int*)((byte*)ptr + 16)))
 		{
-			Module1.cdp((rapidjson.@internal.jz*)ptr, 20u);
+			Module1.cdp((rapidjson.@internal.Stack*)ptr, 20u);
 		}
 		sbyte* ptr2 = (sbyte*)(*(uint*)((byte*)ptr + 12));
 		*(int*)((byte*)ptr + 12) = *(int*)((byte*)ptr + 12) + 20;
 		sbyte* ptr3 = Module1.bdv(u64, ptr2);
-		rapidjson.gt* ptr4 = *(rapidjson.gt**)b;
+		rapidjson.StringBuffer* ptr4 = *(rapidjson.StringBuffer**)b;
 		*(int*)((byte*)ptr4 + 12) = *(int*)((byte*)ptr4 + 12) + (int)(ptr3 - ptr2 - 20);
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bef(rapidjson.gq* b, double d)
+	internal unsafe static bool bef(rapidjson.Writer* b, double d)
 	{
-		rapidjson.gt* ptr = *(rapidjson.gt**)b;
+		rapidjson.StringBuffer* ptr = *(rapidjson.StringBuffer**)b;
 		// 25 chars is the buffer bea may fill for a double.
 		if ((uint)(*(int*)((byte*)ptr + 12) + 25) >= (uint)(*(int*)((byte*)ptr + 16)))
 		{
-			Module1.cdp((rapidjson.@internal.jz*)ptr, 25u);
+			Module1.cdp((rapidjson.@internal.Stack*)ptr, 25u);
 		}
 		sbyte* ptr2 = (sbyte*)(*(uint*)((byte*)ptr + 12));
 		*(int*)((byte*)ptr + 12) = *(int*)((byte*)ptr + 12) + 25;
 		sbyte* ptr3 = Module1.bea(d, ptr2);
-		rapidjson.gt* ptr4 = *(rapidjson.gt**)b;
+		rapidjson.StringBuffer* ptr4 = *(rapidjson.StringBuffer**)b;
 		*(int*)((byte*)ptr4 + 12) = *(int*)((byte*)ptr4 + 12) + (int)(ptr3 - ptr2 - 25);
 		return true;
 	}
@@ -354,15 +354,15 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void bei(rapidjson.gt* b)
+	internal unsafe static void bei(rapidjson.StringBuffer* b)
 	{
 		Module1.free(*(void**)((byte*)b + 8));
 		Module1.delete(*(void**)((byte*)b + 4), 1u);
 	}
 
-	internal unsafe static void bej(rapidjson.gq* b)
+	internal unsafe static void bej(rapidjson.Writer* b)
 	{
-		rapidjson.@internal.jz* ptr = (rapidjson.@internal.jz*)((byte*)b + 4);
+		rapidjson.@internal.Stack* ptr = (rapidjson.@internal.Stack*)((byte*)b + 4);
 		Module1.free(*(void**)((byte*)ptr + 8));
 		Module1.delete(*(void**)((byte*)ptr + 4), 1u);
 	}
@@ -615,7 +615,7 @@ internal partial class Module1
 	{
 		std.jc* ptr = (std.jc*)((byte*)b + 112);
 		Module1.bqz(ptr);
-		Module1.czo((std.ki*)ptr);
+		Module1.czo((std.wios*)ptr);
 	}
 
 	internal unsafe static void bks(std.ja* b)

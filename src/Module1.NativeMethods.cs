@@ -121,7 +121,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int CodecvtIn(std.gg* p0, _Mbstatet* p1, sbyte* p2, sbyte* p3, sbyte** p4, char* p5, char* p6, char** p7);
+	internal static extern unsafe int CodecvtIn(std.codecvt* p0, _Mbstatet* p1, sbyte* p2, sbyte* p3, sbyte** p4, char* p5, char* p6, char** p7);
 
 	/// <summary>
 	/// The reverse of CodecvtIn: wide [p2, p3) to bytes [p5, p6), with the same result codes 0 to
@@ -130,7 +130,7 @@ internal partial class Module1
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int CodecvtOut(std.gg* p0, _Mbstatet* p1, char* p2, char* p3, char** p4, sbyte* p5, sbyte* p6, sbyte** p7);
+	internal static extern unsafe int CodecvtOut(std.codecvt* p0, _Mbstatet* p1, char* p2, char* p3, char** p4, sbyte* p5, sbyte* p6, sbyte** p7);
 
 	/// <summary>
 	/// Writes into [p2, p3) the bytes that return the state in p1 to its initial shift state.
@@ -139,7 +139,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe int CodecvtUnshift(std.gg* p0, _Mbstatet* p1, sbyte* p2, sbyte* p3, sbyte** p4);
+	internal static extern unsafe int CodecvtUnshift(std.codecvt* p0, _Mbstatet* p1, sbyte* p2, sbyte* p3, sbyte** p4);
 
 	/// <summary>
 	/// p1 is the starting reference count. A value of 0 hands the facet to the locales that hold
@@ -149,7 +149,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.gg* CodecvtConstruct(std.gg* p0, uint p1);
+	internal static extern unsafe std.codecvt* CodecvtConstruct(std.codecvt* p0, uint p1);
 
 	/// <summary>
 	/// Cdecl rather than ThisCall because it needs no object. Each ThisCall declaration in this
@@ -167,7 +167,7 @@ internal partial class Module1
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void CodecvtDestruct(std.gg* p0);
+	internal static extern unsafe void CodecvtDestruct(std.codecvt* p0);
 
 	/// <summary>
 	/// sbyte mirrors a signed char, so bytes from 0x80 up arrive negative; 0xE9, for example, comes
@@ -246,12 +246,12 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal static extern unsafe void InputStreamDestruct(std.kh* p0);
+	internal static extern unsafe void InputStreamDestruct(std.wistream* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void StreamBufferInit(std.kf* p0);
+	internal static extern unsafe void StreamBufferInit(std.wstreambuf* p0);
 
 	/// <summary>
 	/// p1 receives the locale that was in effect and p2 is the new one. The stream's buffer is
@@ -260,22 +260,22 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal static extern unsafe std.locale* BasicIosImbue(std.ki* p0, std.locale* p1, std.locale* p2);
+	internal static extern unsafe std.locale* BasicIosImbue(std.wios* p0, std.locale* p1, std.locale* p2);
 
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void BasicIosDestruct(std.ki* p0);
+	internal static extern unsafe void BasicIosDestruct(std.wios* p0);
 
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe std.kh* InputStreamConstruct(std.kh* p0, std.kf* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
+	internal static extern unsafe std.wistream* InputStreamConstruct(std.wistream* p0, std.wstreambuf* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe char* StreamBufferEback(std.kf* p0);
+	internal static extern unsafe char* StreamBufferEback(std.wstreambuf* p0);
 
 	/// <summary>
 	/// The next character to read. When this equals StreamBufferEgptr, the get area is empty.
@@ -283,12 +283,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal static extern unsafe char* StreamBufferGptr(std.kf* p0);
+	internal static extern unsafe char* StreamBufferGptr(std.wstreambuf* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal static extern unsafe char* StreamBufferEgptr(std.kf* p0);
+	internal static extern unsafe char* StreamBufferEgptr(std.wstreambuf* p0);
 
 	/// <summary>
 	/// Start of the put area. StreamBufferPptr minus this is the number of characters waiting to be
@@ -297,7 +297,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe char* StreamBufferPbase(std.kf* p0);
+	internal static extern unsafe char* StreamBufferPbase(std.wstreambuf* p0);
 
 	/// <summary>
 	/// Sets the get area: p1 is its start, p2 the next character to read, p3 one past the end, and
@@ -307,17 +307,17 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void StreamBufferSetg(std.kf* p0, char* p1, char* p2, char* p3);
+	internal static extern unsafe void StreamBufferSetg(std.wstreambuf* p0, char* p1, char* p2, char* p3);
 
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe char* StreamBufferPptr(std.kf* p0);
+	internal static extern unsafe char* StreamBufferPptr(std.wstreambuf* p0);
 
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe char* StreamBufferEpptr(std.kf* p0);
+	internal static extern unsafe char* StreamBufferEpptr(std.wstreambuf* p0);
 
 	/// <summary>
 	/// Returns the current read position and then advances it by one, like *gptr++. The caller must
@@ -326,7 +326,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe char* StreamBufferGninc(std.kf* p0);
+	internal static extern unsafe char* StreamBufferGninc(std.wstreambuf* p0);
 
 	/// <summary>
 	/// Steps the read position back by one and returns the new position. It must not go below the
@@ -335,17 +335,17 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal static extern unsafe char* StreamBufferGndec(std.kf* p0);
+	internal static extern unsafe char* StreamBufferGndec(std.wstreambuf* p0);
 
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe std.ki* BasicIosConstruct(std.ki* p0);
+	internal static extern unsafe std.wios* BasicIosConstruct(std.wios* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe std.kf* BasicIosRdbuf(std.ki* p0);
+	internal static extern unsafe std.wstreambuf* BasicIosRdbuf(std.wios* p0);
 
 	/// <summary>
 	/// Replaces the state with p1 rather than adding to it, so any flag not included in p1 is
@@ -354,22 +354,22 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe void BasicIosClear(std.ki* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	internal static extern unsafe void BasicIosClear(std.wios* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void StreamBufferDestruct(std.kf* p0);
+	internal static extern unsafe void StreamBufferDestruct(std.wstreambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.locale* StreamBufferGetLocale(std.kf* p0, std.locale* p1);
+	internal static extern unsafe std.locale* StreamBufferGetLocale(std.wstreambuf* p0, std.locale* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal static extern unsafe std.kf* StreamBufferConstruct(std.kf* p0);
+	internal static extern unsafe std.wstreambuf* StreamBufferConstruct(std.wstreambuf* p0);
 
 	/// <summary>
 	/// Peeks at the next character without consuming it. End of input comes back as 0xFFFF, so test
@@ -378,7 +378,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ushort StreamBufferSgetc(std.kf* p0);
+	internal static extern unsafe ushort StreamBufferSgetc(std.wstreambuf* p0);
 
 	/// <summary>
 	/// Consumes the current character and then peeks at the one after it, so one call both advances
@@ -387,13 +387,13 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe ushort StreamBufferSnextc(std.kf* p0);
+	internal static extern unsafe ushort StreamBufferSnextc(std.wstreambuf* p0);
 
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U2)]
-	internal static extern unsafe char BasicIosWiden(std.ki* p0, sbyte p1);
+	internal static extern unsafe char BasicIosWiden(std.wios* p0, sbyte p1);
 
 	/// <summary>
 	/// Returns the current character and consumes it. A result of 0xFFFF means end of input, and
@@ -402,7 +402,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern unsafe ushort StreamBufferSbumpc(std.kf* p0);
+	internal static extern unsafe ushort StreamBufferSbumpc(std.wstreambuf* p0);
 
 	/// <summary>
 	/// With p1 false, leading whitespace is skipped first. Returns false when the stream is not
@@ -412,7 +412,7 @@ internal partial class Module1
 	[DllImport("msvcp140.dll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool InputStreamPrefix(std.kh* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+	internal static extern unsafe bool InputStreamPrefix(std.wistream* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
 	/// <summary>
 	/// DestroyPriFileInstance is the declaration in this class that takes a CSPRIFILE__ back.
@@ -1790,7 +1790,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe void czo(std.ki* p0);
+	internal static extern unsafe void czo(std.wios* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -1854,7 +1854,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe void cey(std.kh._Sentry_base* p0);
+	internal static extern unsafe void cey(std.wistream._Sentry_base* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -1968,25 +1968,25 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool ccv(rapidjson.gq* p0, rapidjson.Type p1);
+	internal static extern unsafe bool ccv(rapidjson.Writer* p0, rapidjson.Type p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool ccw(rapidjson.gq* p0);
+	internal static extern unsafe bool ccw(rapidjson.Writer* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool ccx(rapidjson.gq* p0);
+	internal static extern unsafe bool ccx(rapidjson.Writer* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool ccy(rapidjson.gq* p0);
+	internal static extern unsafe bool ccy(rapidjson.Writer* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static extern unsafe bool ccz(rapidjson.gq* p0);
+	internal static extern unsafe bool ccz(rapidjson.Writer* p0);
 }

@@ -267,7 +267,7 @@ internal partial class Module1
     /// is the level stack at writer+4 plus its top field at +12.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cco(rapidjson.gq* writer, uint elementCount)
+    internal static unsafe bool cco(rapidjson.Writer* writer, uint elementCount)
     {
         *(int*)((byte*)writer + 16) -= 8;
         return ccw(writer);
@@ -279,11 +279,11 @@ internal partial class Module1
     /// level is pushed with a value count of 0 at +0 and the array flag at +4 set to 1.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ccp(rapidjson.gq* writer)
+    internal static unsafe bool ccp(rapidjson.Writer* writer)
     {
         ccv(writer, rapidjson.Type.kArrayType);
-        void* slot = (void*)ceq((rapidjson.@internal.jz*)((byte*)writer + 4), 1u);
-        rapidjson.gq.Level* level = (rapidjson.gq.Level*)slot;
+        void* slot = (void*)ceq((rapidjson.@internal.Stack*)((byte*)writer + 4), 1u);
+        rapidjson.Writer.Level* level = (rapidjson.Writer.Level*)slot;
         bool constructed = false;
         try
         {
@@ -311,7 +311,7 @@ internal partial class Module1
     /// Same pop as cco, used when closing an object.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ccq(rapidjson.gq* writer, uint memberCount)
+    internal static unsafe bool ccq(rapidjson.Writer* writer, uint memberCount)
     {
         *(int*)((byte*)writer + 16) -= 8;
         return ccy(writer);
@@ -322,11 +322,11 @@ internal partial class Module1
     /// Same as ccp but for an object, so the flag at +4 is 0.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ccr(rapidjson.gq* writer)
+    internal static unsafe bool ccr(rapidjson.Writer* writer)
     {
         ccv(writer, rapidjson.Type.kObjectType);
-        void* slot = (void*)ceq((rapidjson.@internal.jz*)((byte*)writer + 4), 1u);
-        rapidjson.gq.Level* level = (rapidjson.gq.Level*)slot;
+        void* slot = (void*)ceq((rapidjson.@internal.Stack*)((byte*)writer + 4), 1u);
+        rapidjson.Writer.Level* level = (rapidjson.Writer.Level*)slot;
         bool constructed = false;
         try
         {
@@ -414,7 +414,7 @@ internal partial class Module1
     /// Grows the stack so that count more bytes fit. Fields: +0 and +4 hold the allocator, +8 the
     /// start, +12 the top, +16 the end of storage and +20 the initial capacity.
     /// </summary>
-    internal static unsafe void cdp(rapidjson.@internal.jz* stack, uint count)
+    internal static unsafe void cdp(rapidjson.@internal.Stack* stack, uint count)
     {
         uint newCapacity;
         uint stackStart = *(uint*)((byte*)stack + 8);
@@ -462,7 +462,7 @@ internal partial class Module1
     /// Reserves count 8-byte level records on top of the stack and returns the first one. Growth
     /// happens when the new top would reach or pass the end of storage.
     /// </summary>
-    internal static unsafe rapidjson.gq.Level* ceq(rapidjson.@internal.jz* stack, uint count)
+    internal static unsafe rapidjson.Writer.Level* ceq(rapidjson.@internal.Stack* stack, uint count)
     {
         uint size = count * 8u;
         if ((uint)(*(int*)((byte*)stack + 12) + (int)size) >= *(uint*)((byte*)stack + 16))
@@ -474,20 +474,20 @@ internal partial class Module1
         // would then point into released memory.
         uint top = *(uint*)((byte*)stack + 12);
         *(int*)((byte*)stack + 12) = (int)(top + size);
-        return (rapidjson.gq.Level*)top;
+        return (rapidjson.Writer.Level*)top;
     }
 
 
-    internal static unsafe void ces(std.kh.sentry* sentry)
+    internal static unsafe void ces(std.wistream.sentry* sentry)
     {
-        cey((std.kh._Sentry_base*)sentry);
+        cey((std.wistream._Sentry_base*)sentry);
     }
 
 
     /// <summary>
     /// Resizes the stack storage to newCapacity bytes, and a capacity of 0 frees it.
     /// </summary>
-    internal static unsafe void cex(rapidjson.@internal.jz* stack, uint newCapacity)
+    internal static unsafe void cex(rapidjson.@internal.Stack* stack, uint newCapacity)
     {
         void* newStack;
         byte* oldStack = *(byte**)((byte*)stack + 8);
@@ -604,7 +604,7 @@ internal partial class Module1
     /// Same growth as cdp, except count is in 8-byte level records, so 3 records need 24 bytes
     /// beyond the bytes in use.
     /// </summary>
-    internal static unsafe void chn(rapidjson.@internal.jz* stack, uint count)
+    internal static unsafe void chn(rapidjson.@internal.Stack* stack, uint count)
     {
         uint newCapacity;
         uint stackStart = *(uint*)((byte*)stack + 8);

@@ -12,7 +12,7 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal struct wstring {}
 
-	internal struct kh
+	internal struct wistream
 	{
 		internal struct _Sentry_base {}
 		internal struct sentry {}
@@ -39,7 +39,7 @@ namespace std
 	internal struct fz {}
 	internal struct ga {}
 	internal struct gf {}
-	internal struct gg {}
+	internal struct codecvt {}
 	internal struct gh {}
 	internal struct gi {}
 	internal struct gm {}
@@ -84,8 +84,8 @@ namespace std
 	internal struct jt {}
 	internal struct jx {}
 	internal struct kd {}
-	internal struct kf {}
-	internal struct ki {}
+	internal struct wstreambuf {}
+	internal struct wios {}
 	internal struct kn {}
 	internal struct kp {}
 	internal struct ld {}
@@ -161,11 +161,11 @@ namespace pugi
 namespace rapidjson
 {
 	internal struct CrtAllocator {}
-	internal struct gq
+	internal struct Writer
 	{
 		internal struct Level {}
 	}
-	internal struct gt {}
+	internal struct StringBuffer {}
 
 	internal enum Type
 	{
@@ -182,7 +182,7 @@ namespace rapidjson
 namespace rapidjson.@internal
 {
 	internal struct DiyFp {}
-	internal struct jz {}
+	internal struct Stack {}
 }
 
 namespace ATL
