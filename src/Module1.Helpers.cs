@@ -304,7 +304,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static string CStringToMPString(std.gf* objstr)
+	internal unsafe static string CStringToMPString(std.@string* objstr)
 	{
 		sbyte* ptr;
 		// A capacity of 16 or more means the chars are on the heap and the first field points to

@@ -1474,7 +1474,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.gf* StringConvertFrom(std.gf* p0, std.wstring* p1);
+	internal static extern unsafe std.@string* StringConvertFrom(std.@string* p0, std.wstring* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -1527,7 +1527,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe std.wstring* StringConvertBack(std.wstring* p0, std.gf* p1);
+	internal static extern unsafe std.wstring* StringConvertBack(std.wstring* p0, std.@string* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1919,11 +1919,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe int bqv(std.gf* p0, std.gf* p1);
+	internal static extern unsafe int bqv(std.@string* p0, std.@string* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern unsafe void bvs(std.gf* p0, std.gf* p1);
+	internal static extern unsafe void bvs(std.@string* p0, std.@string* p1);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]

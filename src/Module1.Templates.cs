@@ -934,11 +934,11 @@ internal partial class Module1
         // need no further swaps.
         if (_First < pivotFirst)
         {
-            std.gf* key = (std.gf*)((byte*)pivotFirst + 4);
-            while (bqv((std.gf*)((byte*)key - 28), key) >= 0 && bqv(key, (std.gf*)((byte*)key - 28)) >= 0)
+            std.@string* key = (std.@string*)((byte*)pivotFirst + 4);
+            while (bqv((std.@string*)((byte*)key - 28), key) >= 0 && bqv(key, (std.@string*)((byte*)key - 28)) >= 0)
             {
                 pivotFirst = (std.jt*)((byte*)pivotFirst - 28);
-                key = (std.gf*)((byte*)key - 28);
+                key = (std.@string*)((byte*)key - 28);
                 if (_First >= pivotFirst)
                 {
                     break;
@@ -948,11 +948,11 @@ internal partial class Module1
 
         if (pivotLast < _Last)
         {
-            std.gf* key = (std.gf*)((byte*)pivotLast + 4);
-            while (bqv(key, (std.gf*)((byte*)pivotFirst + 4)) >= 0 && bqv((std.gf*)((byte*)pivotFirst + 4), key) >= 0)
+            std.@string* key = (std.@string*)((byte*)pivotLast + 4);
+            while (bqv(key, (std.@string*)((byte*)pivotFirst + 4)) >= 0 && bqv((std.@string*)((byte*)pivotFirst + 4), key) >= 0)
             {
                 pivotLast = (std.jt*)((byte*)pivotLast + 28);
-                key = (std.gf*)((byte*)key + 28);
+                key = (std.@string*)((byte*)key + 28);
                 if (pivotLast >= _Last)
                 {
                     break;
@@ -970,9 +970,9 @@ internal partial class Module1
             {
                 do
                 {
-                    if (bqv((std.gf*)((byte*)pivotFirst + 4), (std.gf*)((byte*)greaterFirst + 4)) >= 0)
+                    if (bqv((std.@string*)((byte*)pivotFirst + 4), (std.@string*)((byte*)greaterFirst + 4)) >= 0)
                     {
-                        if (bqv((std.gf*)((byte*)greaterFirst + 4), (std.gf*)((byte*)pivotFirst + 4)) < 0)
+                        if (bqv((std.@string*)((byte*)greaterFirst + 4), (std.@string*)((byte*)pivotFirst + 4)) < 0)
                         {
                             break;
                         }
@@ -986,7 +986,7 @@ internal partial class Module1
                             int first = *(int*)target;
                             *(int*)target = *(int*)greaterFirst;
                             *(int*)greaterFirst = first;
-                            bvs((std.gf*)((byte*)target + 4), (std.gf*)((byte*)greaterFirst + 4));
+                            bvs((std.@string*)((byte*)target + 4), (std.@string*)((byte*)greaterFirst + 4));
                         }
                     }
 
@@ -1002,9 +1002,9 @@ internal partial class Module1
                 do
                 {
                     std.jt* previous = (std.jt*)((byte*)greaterLast - 28);
-                    if (bqv((std.gf*)((byte*)previous + 4), (std.gf*)((byte*)pivotFirst + 4)) >= 0)
+                    if (bqv((std.@string*)((byte*)previous + 4), (std.@string*)((byte*)pivotFirst + 4)) >= 0)
                     {
-                        if (bqv((std.gf*)((byte*)pivotFirst + 4), (std.gf*)((byte*)previous + 4)) < 0)
+                        if (bqv((std.@string*)((byte*)pivotFirst + 4), (std.@string*)((byte*)previous + 4)) < 0)
                         {
                             break;
                         }
@@ -1015,7 +1015,7 @@ internal partial class Module1
                             int first = *(int*)pivotFirst;
                             *(int*)pivotFirst = *(int*)previous;
                             *(int*)previous = first;
-                            bvs((std.gf*)((byte*)pivotFirst + 4), (std.gf*)((byte*)previous + 4));
+                            bvs((std.@string*)((byte*)pivotFirst + 4), (std.@string*)((byte*)previous + 4));
                         }
                     }
 
@@ -1039,7 +1039,7 @@ internal partial class Module1
                     int first = *(int*)pivotFirst;
                     *(int*)pivotFirst = *(int*)pivotLast;
                     *(int*)pivotLast = first;
-                    bvs((std.gf*)((byte*)pivotFirst + 4), (std.gf*)((byte*)pivotLast + 4));
+                    bvs((std.@string*)((byte*)pivotFirst + 4), (std.@string*)((byte*)pivotLast + 4));
                 }
 
                 pivotLast = (std.jt*)((byte*)pivotLast + 28);
@@ -1052,7 +1052,7 @@ internal partial class Module1
                     int first = *(int*)source;
                     *(int*)source = *(int*)target;
                     *(int*)target = first;
-                    bvs((std.gf*)((byte*)source + 4), (std.gf*)((byte*)target + 4));
+                    bvs((std.@string*)((byte*)source + 4), (std.@string*)((byte*)target + 4));
                 }
             }
             else if (greaterFirst == _Last)
@@ -1066,7 +1066,7 @@ internal partial class Module1
                     int first = *(int*)greaterLast;
                     *(int*)greaterLast = *(int*)pivotFirst;
                     *(int*)pivotFirst = first;
-                    bvs((std.gf*)((byte*)greaterLast + 4), (std.gf*)((byte*)pivotFirst + 4));
+                    bvs((std.@string*)((byte*)greaterLast + 4), (std.@string*)((byte*)pivotFirst + 4));
                 }
 
                 pivotLast = (std.jt*)((byte*)pivotLast - 28);
@@ -1075,7 +1075,7 @@ internal partial class Module1
                     int first = *(int*)pivotFirst;
                     *(int*)pivotFirst = *(int*)pivotLast;
                     *(int*)pivotLast = first;
-                    bvs((std.gf*)((byte*)pivotFirst + 4), (std.gf*)((byte*)pivotLast + 4));
+                    bvs((std.@string*)((byte*)pivotFirst + 4), (std.@string*)((byte*)pivotLast + 4));
                 }
             }
             else
@@ -1088,7 +1088,7 @@ internal partial class Module1
                     int first = *(int*)greaterFirst;
                     *(int*)greaterFirst = *(int*)greaterLast;
                     *(int*)greaterLast = first;
-                    bvs((std.gf*)((byte*)greaterFirst + 4), (std.gf*)((byte*)greaterLast + 4));
+                    bvs((std.@string*)((byte*)greaterFirst + 4), (std.@string*)((byte*)greaterLast + 4));
                 }
 
                 greaterFirst = (std.jt*)((byte*)greaterFirst + 28);

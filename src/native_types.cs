@@ -38,7 +38,7 @@ namespace std
 	internal struct fy {}
 	internal struct fz {}
 	internal struct ga {}
-	internal struct gf {}
+	internal struct @string {}
 	internal struct codecvt {}
 	internal struct gh {}
 	internal struct gi {}
